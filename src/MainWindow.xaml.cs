@@ -27,6 +27,7 @@ namespace ComputerChat
         int zeit_timer_Minuten_Minuten = 0;
         DispatcherTimer Timer_Sekunden = new DispatcherTimer();
         DispatcherTimer Timer_Minuten = new DispatcherTimer();
+        SpeechRecognitionEngine Spracherkennung;
 
 
 
@@ -48,6 +49,20 @@ namespace ComputerChat
             Timer_Minuten.Interval = TimeSpan.FromSeconds(10);
             Timer_Minuten.Tick += Timer_Minuten_Tick;
             Timer_Minuten.IsEnabled = false;
+
+            //Spracherkennung:
+            try
+            {
+                Spracherkennung = new SpeechRecognitionEngine();
+                Spracherkennung.LoadGrammar(new DictationGrammar());
+                Spracherkennung.SpeechRecognized += Spracheingabe;
+                Spracherkennung.SetInputToDefaultAudioDevice();
+                Spracherkennung.RecognizeAsync(RecognizeMode.Multiple);
+            }
+            catch
+            {
+                // Without a recognizer or microphone the window still answers typed questions.
+            }
 
         }
 
@@ -555,7 +570,7 @@ namespace ComputerChat
                         try
                         {
                             Process.Start(@"C:\WINDOWS\system32\notepad.exe");
-                            Antwort = "Nodepad wird geöffnet.";
+                            Antwort = "Notepad wird geöffnet.";
                         }
                         catch
                         {
