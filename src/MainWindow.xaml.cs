@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.IO;
+using System.Linq;
 using MaxLibrary;
 using System.Speech.Recognition;
 using System.Speech.Recognition.SrgsGrammar;
@@ -78,6 +79,7 @@ namespace ComputerChat
             zeit_timer_Sekunden--;
 
             SpeechSynthesizer Stimme = new SpeechSynthesizer();
+            Stimme.SpeakCompleted += (s, a) => Stimme.Dispose();
             Stimme.SpeakAsync(Convert.ToString(zeit_timer_Sekunden));
 
             if (zeit_timer_Sekunden == 0)
@@ -101,6 +103,7 @@ namespace ComputerChat
 
             }
             SpeechSynthesizer Stimme = new SpeechSynthesizer();
+            Stimme.SpeakCompleted += (s, a) => Stimme.Dispose();
             Stimme.SpeakAsync(Convert.ToString(zeit_timer_Minuten_Minuten) + " Minuten und " + Convert.ToString(zeit_timer_Minuten_Sekunden) + " Sekunden.");
 
             if (zeit_timer_Minuten_Minuten == 0 && zeit_timer_Minuten_Sekunden == 0)
@@ -123,6 +126,7 @@ namespace ComputerChat
         {
 
             SpeechSynthesizer Stimme = new SpeechSynthesizer();
+            Stimme.SpeakCompleted += (s, a) => Stimme.Dispose();
             Stimme.SpeakAsync("Hallo " + Environment.UserName + " ,Schön dich zu sehen.");
 
 
@@ -263,9 +267,9 @@ namespace ComputerChat
                 case "Ist mein WLAN an?":
                     {
 
-                        // GetIsNetworkAvailable is true for any connected network interface, wired
-                        // or wireless, so the answer covers more than WLAN.
-                        if (System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable() == true)
+                        // Only a wireless interface that is up counts, so a cable connection alone
+                        // gives the no answer.
+                        if (System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces().Any(n => n.NetworkInterfaceType == System.Net.NetworkInformation.NetworkInterfaceType.Wireless80211 && n.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up))
                         {
                             Antwort = "Ja, du hast eine WLAN Verbindung.";
                         }
@@ -288,7 +292,7 @@ namespace ComputerChat
                         float Stunden = 0;
                         float Minuten = 0;
                         // BatteryLifeRemaining is in seconds and is -1 when the remaining time is
-                        // unknown; -1 passes both loops unchanged.
+                        // unknown, as on mains power; then the reply says the time is unknown.
                         float Sekunden = System.Windows.Forms.SystemInformation.PowerStatus.BatteryLifeRemaining;
 
                         // Splits the seconds into hours, minutes and seconds by repeated
@@ -305,7 +309,7 @@ namespace ComputerChat
 
                         // BatteryLifePercent is a fraction from 0 to 1, hence the factor 100; 0.5
                         // is spoken as 50 Prozent.
-                        Antwort = ("Mein Akkustand beträgt" + " " + System.Windows.Forms.SystemInformation.PowerStatus.BatteryLifePercent * 100).ToString() + " Prozent. Das reicht noch für " + Stunden + " Stunden" + ", " + Minuten + " Minuten und " + Sekunden + " Sekunden.";
+                        Antwort = ("Mein Akkustand beträgt" + " " + System.Windows.Forms.SystemInformation.PowerStatus.BatteryLifePercent * 100).ToString() + " Prozent. " + (Sekunden < 0 ? "Wie lange das noch reicht, weiß ich nicht." : "Das reicht noch für " + Stunden + " Stunden" + ", " + Minuten + " Minuten und " + Sekunden + " Sekunden.");
 
                         break;
                     }
@@ -654,17 +658,24 @@ namespace ComputerChat
 
                                 // 22 skips "Setze einen Timer auf ". Length - 9 drops 9 of the 10
                                 // characters of " Sekunden.", so Zeit keeps a trailing space,
-                                // which Convert.ToInt32 accepts. Zeit must be a whole number.
+                                // which int.TryParse accepts. If Zeit is no whole number, the
+                                // reply says so and a running timer keeps its count.
                                 for (int i = 22; i < tb_Eingabe.Text.Length - 9; i++)
                                 {
                                     Zeit += tb_Eingabe.Text[i].ToString();
                                 }
+                                int Zahl;
+                                if (!int.TryParse(Zeit, out Zahl))
+                                {
+                                    Antwort = "Ich habe die Zeit leider nicht verstanden.";
+                                    break;
+                                }
                                 // A new request overwrites the count of a timer that is already
-                                // running.
-                                zeit_timer_Sekunden = Convert.ToInt32(Zeit);
+                                // running; a count of zero or less stops it.
+                                zeit_timer_Sekunden = Zahl;
 
                                 Timer_Sekunden.Interval = TimeSpan.FromSeconds(1);
-                                Timer_Sekunden.IsEnabled = true;
+                                Timer_Sekunden.IsEnabled = zeit_timer_Sekunden > 0;
 
                                 Antwort = Convert.ToString(zeit_timer_Sekunden);
 
@@ -676,18 +687,26 @@ namespace ComputerChat
                                 string Zeit = "";
 
                                 // Length - 9 drops exactly " Minuten.", so "Setze einen Timer auf
-                                // 5 Minuten." gives 5.
+                                // 5 Minuten." gives 5. Text that is no whole number gets the
+                                // same reply as in the seconds branch above.
                                 for (int i = 22; i < tb_Eingabe.Text.Length - 9; i++)
                                 {
                                     Zeit += tb_Eingabe.Text[i].ToString();
                                 }
-                                zeit_timer_Minuten_Minuten = Convert.ToInt32(Zeit);
+                                int Zahl;
+                                if (!int.TryParse(Zeit, out Zahl))
+                                {
+                                    Antwort = "Ich habe die Zeit leider nicht verstanden.";
+                                    break;
+                                }
+                                zeit_timer_Minuten_Minuten = Zahl;
                                 // No Antwort is set here, so the first announcement comes with the
                                 // first tick, 10 seconds later.
                                 zeit_timer_Minuten_Sekunden = 0;
 
+                                // Zero minutes or less starts no countdown.
                                 Timer_Minuten.Interval = TimeSpan.FromSeconds(10);
-                                Timer_Minuten.IsEnabled = true;
+                                Timer_Minuten.IsEnabled = zeit_timer_Minuten_Minuten > 0;
 
 
                             }
@@ -796,6 +815,7 @@ namespace ComputerChat
 
 
             SpeechSynthesizer Stimme = new SpeechSynthesizer();
+            Stimme.SpeakCompleted += (s, a) => Stimme.Dispose();
 
             Stimme.SpeakAsync(Antwort);
         }
