@@ -309,7 +309,7 @@ namespace ComputerChat
 
                         // BatteryLifePercent is a fraction from 0 to 1, hence the factor 100; 0.5
                         // is spoken as 50 Prozent.
-                        Antwort = ("Mein Akkustand beträgt" + " " + System.Windows.Forms.SystemInformation.PowerStatus.BatteryLifePercent * 100).ToString() + " Prozent. " + (Sekunden < 0 ? "Wie lange das noch reicht, weiß ich nicht." : "Das reicht noch für " + Stunden + " Stunden" + ", " + Minuten + " Minuten und " + Sekunden + " Sekunden.");
+                        Antwort = "Mein Akkustand beträgt " + System.Windows.Forms.SystemInformation.PowerStatus.BatteryLifePercent * 100 + " Prozent. " + (Sekunden < 0 ? "Wie lange das noch reicht, weiß ich nicht." : "Das reicht noch für " + Stunden + " Stunden, " + Minuten + " Minuten und " + Sekunden + " Sekunden.");
 
                         break;
                     }
