@@ -319,9 +319,9 @@ namespace ComputerChat
                 case "Bist du an den Strom angeschlossen?":
                     {
                         System.Windows.Forms.PowerLineStatus Stromzustand = System.Windows.Forms.SystemInformation.PowerStatus.PowerLineStatus;
-                        // Compares the enum name, so only PowerLineStatus.Online counts as yes;
-                        // Offline and Unknown both give the no answer.
-                        if (Stromzustand.ToString() == "Online")
+                        // Only PowerLineStatus.Online counts as yes; Offline and Unknown both give
+                        // the no answer.
+                        if (Stromzustand == System.Windows.Forms.PowerLineStatus.Online)
                         {
                             Antwort = "Ja, ich bekomme Strom.";
                         }
